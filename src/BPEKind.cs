@@ -1,0 +1,16 @@
+using System.Net.Sockets;
+using System.Windows.Forms;
+using System.Deployment.Application;
+
+namespace NorroMex
+{
+    /// <summary>
+    /// Values follow declaration order (ROBOT 0, ELECTRICAL 2), so reordering changes them.
+    /// </summary>
+    enum BPEKind
+    {
+        ROBOT,
+        CHARACTER,
+        ELECTRICAL
+    };
+}
