@@ -3,5 +3,5 @@
 set -e
 cd "$(dirname "$0")"
 gcc -shared -fPIC -o stubs/kernel32/libkernel32.so stubs/kernel32/kernel32.c
-export LD_PRELOAD="$PWD/stubs/kernel32/libkernel32.so"
+export LD_PRELOAD="$PWD/stubs/kernel32/libkernel32.so" MONO_IOMAP=all
 xvfb-run -a dotnet test tests/Program.Tests "$@"

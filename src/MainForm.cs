@@ -1427,7 +1427,7 @@ namespace NorroMex
             // The culture name comes first, then optional flags. For example: ja -F"C:\p\a.ipd"
             // -Hiragana -P"...\common\startup_ini".
             psi.Arguments = CultureInfo.CurrentUICulture.Name;
-            psi.FileName = "\"" + new Uri(MainForm.exeRootPath, MainForm.pathToIcon).LocalPath + MainForm.EXE_ICON + "\"";
+            psi.FileName = new Uri(MainForm.exeRootPath, MainForm.pathToIcon).LocalPath + MainForm.EXE_ICON;
             psi.UseShellExecute = false;
             psi.WorkingDirectory = MainForm.pathToIcon;
 

@@ -35,6 +35,28 @@ namespace NorroMex.Tests
         {
             Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo(culture);
             File.WriteAllText(StartupIni, ini);
+            foreach (string log in Directory.GetFiles(Dir, "*.exe.log", SearchOption.AllDirectories))
+            {
+                File.Delete(log);
+            }
+        }
+
+        /// <summary>The starts the editor stand-in logged at the given path: its path, folder, process id, then its arguments.</summary>
+        public static List<string[]> Launches(string exe)
+        {
+            string log = Path.Combine(Dir, exe + ".log");
+
+            return File.Exists(log) ? File.ReadAllLines(log).Select(l => l.Split('\t')).ToList() : new List<string[]>();
+        }
+
+        /// <summary>The one start logged at the given path, checked for its path and folder; returns its arguments.</summary>
+        public static string[] Launched(string exe, string folder)
+        {
+            string[] start = Assert.Single(Launches(exe));
+            Assert.Equal(Path.Combine(Dir, exe), start[0]);
+            Assert.Equal(Path.Combine(Dir, folder).TrimEnd('/'), start[1]);
+
+            return start.Skip(3).ToArray();
         }
 
         /// <summary>Builds and shows MainForm, then waits for its checksum thread to rewrite data_list.xml.</summary>
