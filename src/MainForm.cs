@@ -77,8 +77,8 @@ namespace NorroMex
         private static readonly Uri exeRootPath = new Uri(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + @"\");
         private static readonly Uri userDocPath = new Uri(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\");
         private static readonly Uri htmlRootDoc = new Uri(userDocPath, @"studuino/html/");
-        private static readonly Uri sha1PathRobotist = new Uri("https://www.kitvendor.example/artecrobo/sha1sum");
-        private static readonly Uri sha1PathStuduino = new Uri("https://www.kitvendor.example/studuino/sha1sum");
+        private static readonly Uri sha1PathRobotist = new Uri(Properties.Settings.Default.ServerRoot + "artecrobo/sha1sum");
+        private static readonly Uri sha1PathStuduino = new Uri(Properties.Settings.Default.ServerRoot + "studuino/sha1sum");
 
         private static string pathToIcon = @"icon\";
         private static string pathToBlock = "block\\";
@@ -1247,10 +1247,10 @@ namespace NorroMex
                     relative = htmlUpdateRoot.MakeRelativeUri(uri);
                 }
 
-                // The local copy mirrors the relative path under Documents\Studuino\data\. For
-                // example, "pdf/ja/a.pdf" is saved to Documents\Studuino\data\pdf\ja\a.pdf, the
-                // same place checkPDF looks for it, since Windows paths ignore case.
-                Uri fileUri = new Uri(userDocPath, @"Studuino/data/");
+                // The local copy mirrors the relative path under Documents\studuino\data\. For
+                // example, "pdf/ja/a.pdf" is saved to Documents\studuino\data\pdf\ja\a.pdf, the
+                // same place checkPDF looks for it.
+                Uri fileUri = new Uri(userDocPath, @"studuino/data/");
                 fileUri = new Uri(fileUri, relative);
                 string filePath = fileUri.LocalPath;
                 // Links from update pages are always downloaded again, even when a local copy
@@ -1282,7 +1282,7 @@ namespace NorroMex
                 }
                 else
                 {
-                    Uri copyUri = new Uri(@"https://www.kitvendor.example/");
+                    Uri copyUri = new Uri(Properties.Settings.Default.ServerRoot);
 
                     // DocumentTitle belongs to the page holding the link, so the same relative
                     // path maps to different server folders depending on that page.

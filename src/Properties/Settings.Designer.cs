@@ -12,5 +12,14 @@ namespace NorroMex.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.kitvendor.example/")]
+        public string ServerRoot {
+            get {
+                return ((string)(this["ServerRoot"]));
+            }
+        }
     }
 }

@@ -41,60 +41,72 @@ namespace NorroMex.Tests
         [Fact]
         public void TheIconTileStartsTheIconEditor()
         {
-            Env.Reset();
-            using (MainForm form = Env.NewMainForm())
+            Env.Ui(() =>
             {
-                Env.Click(form, "BrinotroProgPictureBox_Click", "pbIcon");
+                Env.Reset();
+                using (MainForm form = Env.NewMainForm())
+                {
+                    Env.Click(form, "BrinotroProgPictureBox_Click", "pbIcon");
 
-                Assert.Equal(new[] { "en", "-P" + Env.StartupIni }, Env.Launched("icon/ATRoboIcon.exe", "icon"));
-                Assert.True(form.Visible);
-            }
+                    Assert.Equal(new[] { "en", "-P" + Env.StartupIni }, Env.Launched("icon/ATRoboIcon.exe", "icon"));
+                    Assert.True(form.Visible);
+                }
+            });
         }
 
         [Fact]
         public void TheIconTilePassesHiraganaAndStartsNothingOnAnotherTab()
         {
-            Env.Reset("en", "[Global]\r\nlang=hira\r\n");
-            using (MainForm form = Env.NewMainForm())
+            Env.Ui(() =>
             {
-                Env.Click(form, "pbButtons_Click", "pbLang");
-                Env.Click(form, "BrinotroProgPictureBox_Click", "pbIcon");
-                Assert.Empty(Env.Launches("icon/ATRoboIcon.exe"));
+                Env.Reset("en", "[Global]\r\nlang=hira\r\n");
+                using (MainForm form = Env.NewMainForm())
+                {
+                    Env.Click(form, "pbButtons_Click", "pbLang");
+                    Env.Click(form, "BrinotroProgPictureBox_Click", "pbIcon");
+                    Assert.Empty(Env.Launches("icon/ATRoboIcon.exe"));
 
-                Env.Click(form, "pbButtons_Click", "pbEnvironment");
-                Env.Click(form, "BrinotroProgPictureBox_Click", "pbIcon");
-                Assert.Equal(new[] { "ja", "-Hiragana", "-P" + Env.StartupIni }, Env.Launched("icon/ATRoboIcon.exe", "icon"));
-            }
+                    Env.Click(form, "pbButtons_Click", "pbEnvironment");
+                    Env.Click(form, "BrinotroProgPictureBox_Click", "pbIcon");
+                    Assert.Equal(new[] { "ja", "-Hiragana", "-P" + Env.StartupIni }, Env.Launched("icon/ATRoboIcon.exe", "icon"));
+                }
+            });
         }
 
         [Fact]
         public void TheBlockTileOpensTheChoiceInJapaneseAndReturnClosesIt()
         {
-            Env.Reset("ja");
-            using (MainForm form = Env.NewMainForm())
+            Env.Ui(() =>
             {
-                Env.Click(form, "BrinotroProgPictureBox_Click", "pbBlock");
-                Assert.True(Env.Get<Panel>(form, "pnlBPESeries").Visible);
-                Assert.False(Env.Get<Panel>(form, "pbIcon").Visible || Env.Get<Panel>(form, "pbBlock").Visible);
-                Assert.Empty(Env.Launches("block/Block.exe"));
+                Env.Reset("ja");
+                using (MainForm form = Env.NewMainForm())
+                {
+                    Env.Click(form, "BrinotroProgPictureBox_Click", "pbBlock");
+                    Assert.True(Env.Get<Panel>(form, "pnlBPESeries").Visible);
+                    Assert.False(Env.Get<Panel>(form, "pbIcon").Visible || Env.Get<Panel>(form, "pbBlock").Visible);
+                    Assert.Empty(Env.Launches("block/Block.exe"));
 
-                Env.Click(form, "pnlBPEReturn_Click", "pnlBPEReturn");
-                Assert.False(Env.Get<Panel>(form, "pnlBPESeries").Visible);
-                Assert.True(Env.Get<Panel>(form, "pbIcon").Visible && Env.Get<Panel>(form, "pbBlock").Visible);
-            }
+                    Env.Click(form, "pnlBPEReturn_Click", "pnlBPEReturn");
+                    Assert.False(Env.Get<Panel>(form, "pnlBPESeries").Visible);
+                    Assert.True(Env.Get<Panel>(form, "pbIcon").Visible && Env.Get<Panel>(form, "pbBlock").Visible);
+                }
+            });
         }
 
         [Fact]
         public void TheBlockTileStartsTheRobotEditorAtOnceInChinese()
         {
-            Env.Reset("zh");
-            using (MainForm form = Env.NewMainForm())
+            Env.Ui(() =>
             {
-                Env.Click(form, "BrinotroProgPictureBox_Click", "pbBlock");
+                Env.Reset("zh");
+                using (MainForm form = Env.NewMainForm())
+                {
+                    Env.Click(form, "BrinotroProgPictureBox_Click", "pbBlock");
 
-                Assert.Equal(new[] { "Block.image" }, Env.Launched("block/Block.exe", "block"));
-                Assert.False(Env.Get<Panel>(form, "pnlBPESeries").Visible);
-            }
+                    Assert.Equal(new[] { "Block.image" }, Env.Launched("block/Block.exe", "block"));
+                    Assert.False(Env.Get<Panel>(form, "pnlBPESeries").Visible);
+                }
+            });
         }
 
         [Theory]
@@ -104,19 +116,22 @@ namespace NorroMex.Tests
         [InlineData("pnlBPERobot_Click", "nl", "[Global]\r\n", "Block.image", "ja", "0")]
         public void EachKindStartsTheBlockEditorBesideTheBoardManager(string handler, string culture, string ini, string image, string language, string calibration)
         {
-            Env.Reset(culture, ini);
-            using (MainForm form = Env.NewMainForm())
+            Env.Ui(() =>
             {
-                Env.Call(form, handler, form, EventArgs.Empty);
+                Env.Reset(culture, ini);
+                using (MainForm form = Env.NewMainForm())
+                {
+                    Env.Call(form, handler, form, EventArgs.Empty);
 
-                Assert.Equal(new[] { image }, Env.Launched("block/Block.exe", "block"));
-                Assert.Equal(language, BlockIni("Language"));
-                Assert.Equal(calibration, BlockIni("calibInfoStore"));
-                Assert.Equal(new[] { language }, Env.Launched("block/BoardManager.exe", "block"));
-                int boardManager = int.Parse(Env.Launches("block/BoardManager.exe")[0][2]);
-                Assert.True(Ended(boardManager));
-                Assert.Contains("calibInfoStore=" + calibration, File.ReadAllLines(Env.StartupIni));
-            }
+                    Assert.Equal(new[] { image }, Env.Launched("block/Block.exe", "block"));
+                    Assert.Equal(language, BlockIni("Language"));
+                    Assert.Equal(calibration, BlockIni("calibInfoStore"));
+                    Assert.Equal(new[] { language }, Env.Launched("block/BoardManager.exe", "block"));
+                    int boardManager = int.Parse(Env.Launches("block/BoardManager.exe")[0][2]);
+                    Assert.True(Ended(boardManager));
+                    Assert.Contains("calibInfoStore=" + calibration, File.ReadAllLines(Env.StartupIni));
+                }
+            });
         }
 
         [Theory]
@@ -126,38 +141,47 @@ namespace NorroMex.Tests
         [InlineData("robot.bpde", "block/Block.exe", "BlockElectrical.image {0}")]
         public void AProjectFileOnTheCommandLineStartsItsEditor(string file, string exe, string arguments)
         {
-            Env.Reset();
-            string path = Path.Combine(Path.GetTempPath(), file);
-            using (MainForm form = Env.NewMainForm(path))
+            Env.Ui(() =>
             {
-                string[] launched = Env.Launched(exe, Path.GetDirectoryName(exe));
-                Assert.Equal(string.Format(arguments, path, Env.StartupIni), string.Join(" ", launched));
-            }
+                Env.Reset();
+                string path = Path.Combine(Path.GetTempPath(), file);
+                using (MainForm form = Env.NewMainForm(path))
+                {
+                    string[] launched = Env.Launched(exe, Path.GetDirectoryName(exe));
+                    Assert.Equal(string.Format(arguments, path, Env.StartupIni), string.Join(" ", launched));
+                }
+            });
         }
 
         [Fact]
         public void AnotherExtensionOnTheCommandLineStartsNothing()
         {
-            Env.Reset();
-            using (MainForm form = Env.NewMainForm(Path.Combine(Path.GetTempPath(), "robot.txt")))
+            Env.Ui(() =>
             {
-                Assert.Empty(Env.Launches("icon/ATRoboIcon.exe"));
-                Assert.Empty(Env.Launches("block/Block.exe"));
-            }
+                Env.Reset();
+                using (MainForm form = Env.NewMainForm(Path.Combine(Path.GetTempPath(), "robot.txt")))
+                {
+                    Assert.Empty(Env.Launches("icon/ATRoboIcon.exe"));
+                    Assert.Empty(Env.Launches("block/Block.exe"));
+                }
+            });
         }
 
         [Fact]
         public void AClickBesideTheDescriptionLinkStartsThatPanelsEditor()
         {
-            Env.Reset();
-            using (MainForm form = Env.NewMainForm())
+            Env.Ui(() =>
             {
-                Env.Click(form, "BrinotroProgPictureBox_Click", "pbBlock");
-                Control label = Env.Get<Control>(form, "llCharacterDescription");
-                Env.Call(form, "llDescription_MouseClick", label, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+                Env.Reset();
+                using (MainForm form = Env.NewMainForm())
+                {
+                    Env.Click(form, "BrinotroProgPictureBox_Click", "pbBlock");
+                    Control label = Env.Get<Control>(form, "llCharacterDescription");
+                    Env.Call(form, "llDescription_MouseClick", label, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
 
-                Assert.Equal(new[] { "BlockCharacter.image" }, Env.Launched("block/Block.exe", "block"));
-            }
+                    Assert.Equal(new[] { "BlockCharacter.image" }, Env.Launched("block/Block.exe", "block"));
+                }
+            });
         }
 
         [Theory]
@@ -170,7 +194,7 @@ namespace NorroMex.Tests
             string manifest = Env.Deploy("1.2.0.0", provider);
             try
             {
-                Env.OnOwnThread(() =>
+                Env.Ui(() =>
                 {
                     Env.Reset();
                     using (MainForm form = Env.NewMainForm())
@@ -181,11 +205,14 @@ namespace NorroMex.Tests
                         Assert.Single(Env.AnswerMessageBoxes(answer, () => Env.Click(form, "btUpdate_Click", "btUpdate")));
 
                         bool confirmed = answer == DialogResult.Yes;
-                        Assert.Equal(confirmed ? 1 : 0, Env.Launches("common/setup.exe").Count);
                         Assert.Equal(confirmed, closing);
                         if (confirmed)
                         {
                             Assert.Empty(Env.Launched("common/setup.exe", string.Empty));
+                        }
+                        else
+                        {
+                            Assert.Empty(Env.Launches("common/setup.exe"));
                         }
                     }
                 });

@@ -4,9 +4,11 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
+using Microsoft.Win32;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -22,12 +24,24 @@ namespace NorroMex.Tests
         public static readonly string Dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
         public static readonly string StartupIni = Path.Combine(Dir, "common", "startup_ini");
         public static readonly string DataList = Path.Combine(Dir, "html", "data_list.xml");
+        private static readonly string DataListAtStart = File.ReadAllText(Path.Combine(Dir, "data_list.xml"));
+        public static readonly string Documents = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "studuino", "data");
+        public static readonly string BrowserLog = Path.Combine(Dir, "browser.log");
+        public static readonly Site Site = new Site();
+        private static readonly Control Dispatcher = StartUiThread();
         private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
 
         static Env()
         {
             // Program.Main fills the list before it builds MainForm.
             Program.langList.AddRange(new[] { "ja", "en", "zh", "ko", "fr", "es", "pt", "ru", "de", "th", "id", "sk", "ar", "it" });
+
+            // Before MainForm's statics are made from it.
+            Properties.Settings.Default["ServerRoot"] = Site.Root;
+            using (RegistryKey command = Registry.ClassesRoot.CreateSubKey(@"http\shell\open\command"))
+            {
+                command.SetValue(string.Empty, "\"" + Path.Combine(Dir, "browser.sh") + "\" \"%1\"");
+            }
         }
 
         /// <summary>Sets the UI culture and the saved settings a test starts from.</summary>
@@ -35,10 +49,45 @@ namespace NorroMex.Tests
         {
             Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo(culture);
             File.WriteAllText(StartupIni, ini);
-            foreach (string log in Directory.GetFiles(Dir, "*.exe.log", SearchOption.AllDirectories))
+            foreach (string log in Directory.GetFiles(Dir, "*.log", SearchOption.AllDirectories))
             {
                 File.Delete(log);
             }
+
+            if (Directory.Exists(Documents))
+            {
+                Directory.Delete(Documents, true);
+            }
+        }
+
+        /// <summary>Places a local copy under Documents/studuino/data/.</summary>
+        public static string PlaceDocument(string relative, byte[] content)
+        {
+            string path = Path.Combine(Documents, relative);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, content);
+
+            return path;
+        }
+
+        /// <summary>Follows a link of a help page, as the web view's Navigating event would.</summary>
+        public static WebBrowserNavigatingEventArgs Navigate(MainForm form, string link)
+        {
+            WebBrowserNavigatingEventArgs e = new WebBrowserNavigatingEventArgs(new Uri(new Uri(Path.Combine(Dir, "html") + "/"), link), string.Empty);
+            Call(form, "wbHelp_Navigating", Get<WebBrowser>(form, "wbHelp"), e);
+
+            return e;
+        }
+
+        /// <summary>The lines the browser stand-in logged, waiting a while for the first.</summary>
+        public static string[] Browsed()
+        {
+            for (int i = 0; i < 100 && !File.Exists(BrowserLog); i++)
+            {
+                Thread.Sleep(50);
+            }
+
+            return File.Exists(BrowserLog) ? File.ReadAllLines(BrowserLog) : new string[0];
         }
 
         /// <summary>The starts the editor stand-in logged at the given path: its path, folder, process id, then its arguments.</summary>
@@ -49,11 +98,16 @@ namespace NorroMex.Tests
             return File.Exists(log) ? File.ReadAllLines(log).Select(l => l.Split('\t')).ToList() : new List<string[]>();
         }
 
-        /// <summary>The one start logged at the given path, checked for its path and folder; returns its arguments.</summary>
+        /// <summary>The one start logged at the given path, waiting a while for it, checked for its path and folder; returns its arguments.</summary>
         public static string[] Launched(string exe, string folder)
         {
+            for (int i = 0; i < 100 && Launches(exe).Count == 0; i++)
+            {
+                Thread.Sleep(50);
+            }
+
             string[] start = Assert.Single(Launches(exe));
-            Assert.Equal(Path.Combine(Dir, exe), start[0]);
+            Assert.Equal(Path.Combine(Dir, exe), start[0].Replace('\\', '/'));
             Assert.Equal(Path.Combine(Dir, folder).TrimEnd('/'), start[1]);
 
             return start.Skip(3).ToArray();
@@ -70,10 +124,11 @@ namespace NorroMex.Tests
             return form;
         }
 
+        /// <summary>Writes html/data_list.xml anew from the shipped one, its states empty.</summary>
         public static void ClearStates()
         {
             XmlDocument xml = new XmlDocument();
-            xml.Load(DataList);
+            xml.LoadXml(DataListAtStart);
             foreach (XmlNode node in xml.SelectNodes("top/item/pdf|top/item/movie"))
             {
                 node.InnerText = string.Empty;
@@ -117,34 +172,38 @@ namespace NorroMex.Tests
             }
         }
 
-        /// <summary>Runs Program.Main on a thread of its own while the action looks at its window, then closes it.</summary>
+        /// <summary>Runs Program.Main on the UI thread while the action looks at its window, then closes it.</summary>
         public static void RunMain(string culture, Action<MainForm> whileRunning)
         {
+            Exception error = null;
             ClearStates();
-            Thread thread = new Thread(() =>
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
             {
-                Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo(culture);
-                Call(typeof(Program), "Main", new object[] { new string[0] });
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            MainForm form = null;
-            for (int i = 0; i < 600 && form == null; i++)
-            {
-                Thread.Sleep(50);
-                form = Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => f.Visible);
-            }
+                MainForm form = Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Stop();
+                    try
+                    {
+                        WaitForStates();
+                        whileRunning(form);
+                    }
+                    catch (Exception failure)
+                    {
+                        error = failure;
+                    }
 
-            Assert.NotNull(form);
-            WaitForStates();
-            try
+                    form.Close();
+                }
+            };
+            timer.Start();
+            Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo(culture);
+            Call(typeof(Program), "Main", new object[] { new string[0] });
+            timer.Dispose();
+            if (error != null)
             {
-                whileRunning(form);
-            }
-            finally
-            {
-                form.Invoke(new Action(form.Close));
-                thread.Join();
+                ExceptionDispatchInfo.Capture(error).Throw();
             }
         }
 
@@ -194,17 +253,15 @@ namespace NorroMex.Tests
             Call(form, handler, Get<Control>(form, control), EventArgs.Empty);
         }
 
-        /// <summary>Runs the action while a UI timer answers each message box; returns the boxes' texts.</summary>
-        public static List<string> AnswerMessageBoxes(DialogResult answer, Action action)
+        /// <summary>Runs the action while a UI timer calls tick with each open form of the given type.</summary>
+        public static void WhileOpen(string formType, Action<Form> tick, Action action)
         {
-            List<string> texts = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == formType).ToArray())
                 {
-                    texts.Add(Get<string>(box, "msgbox_text"));
-                    box.DialogResult = answer;
+                    tick(form);
                 }
             };
             timer.Start();
@@ -216,31 +273,68 @@ namespace NorroMex.Tests
             {
                 timer.Dispose();
             }
+        }
+
+        /// <summary>Runs the action while each message box is answered; returns the boxes' texts.</summary>
+        public static List<string> AnswerMessageBoxes(DialogResult answer, Action action)
+        {
+            List<string> texts = new List<string>();
+            WhileOpen("MessageBoxForm", box =>
+            {
+                texts.Add(Get<string>(box, "msgbox_text"));
+                box.DialogResult = answer;
+            }, action);
 
             return texts;
         }
 
-        /// <summary>Runs the action on a thread of its own: Mono's Application.Exit ends the calling thread's message loops for good.</summary>
-        public static void OnOwnThread(Action action)
+        /// <summary>
+        /// Starts the one UI thread that the tests share, as Application.Run gives the program one: Mono's WinForms
+        /// context sends every posted callback, a download's among them, to the thread that made it first.
+        /// </summary>
+        private static Control StartUiThread()
+        {
+            // Mono's Application.Exit posts its quit to the thread that started WinForms: a thread that ends here.
+            Thread starter = new Thread(() => SystemInformation.WorkingArea.ToString());
+            starter.Start();
+            starter.Join();
+
+            Control dispatcher = null;
+            ManualResetEventSlim ready = new ManualResetEventSlim();
+            Thread thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                dispatcher = new Control();
+                dispatcher.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.Wait();
+
+            return dispatcher;
+        }
+
+        /// <summary>Runs a test on the shared UI thread.</summary>
+        public static void Ui(Action test)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            Dispatcher.Invoke(new Action(() =>
             {
                 try
                 {
-                    action();
+                    test();
                 }
                 catch (Exception e)
                 {
                     error = e;
                 }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            }));
             if (error != null)
             {
-                throw new Exception("On the test's own thread: " + error.Message, error);
+                ExceptionDispatchInfo.Capture(error).Throw();
             }
         }
     }

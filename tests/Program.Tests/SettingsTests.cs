@@ -12,7 +12,7 @@ namespace NorroMex.Tests
         [InlineData("btLangHiragana", "lang=hira", true)]
         public void TheExitTabSavesTheLanguageAndTheNextStartReadsIt(string button, string line, bool hiragana)
         {
-            Env.OnOwnThread(() =>
+            Env.Ui(() =>
             {
                 Env.Reset("en");
                 using (MainForm form = Env.NewMainForm())
@@ -34,25 +34,28 @@ namespace NorroMex.Tests
         [Fact]
         public void CopyDirectoryCopiesATreeAndOverwrites()
         {
-            string source = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string target = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(Path.Combine(source, "sub", "deeper"));
-            File.WriteAllText(Path.Combine(source, "a.txt"), "new");
-            File.WriteAllText(Path.Combine(source, "sub", "deeper", "b.txt"), "b");
-            Directory.CreateDirectory(target);
-            File.WriteAllText(Path.Combine(target, "a.txt"), "old");
-            try
+            Env.Ui(() =>
             {
-                MainForm.CopyDirectory(source, target);
+                string source = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                string target = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(Path.Combine(source, "sub", "deeper"));
+                File.WriteAllText(Path.Combine(source, "a.txt"), "new");
+                File.WriteAllText(Path.Combine(source, "sub", "deeper", "b.txt"), "b");
+                Directory.CreateDirectory(target);
+                File.WriteAllText(Path.Combine(target, "a.txt"), "old");
+                try
+                {
+                    MainForm.CopyDirectory(source, target);
 
-                Assert.Equal("new", File.ReadAllText(Path.Combine(target, "a.txt")));
-                Assert.Equal("b", File.ReadAllText(Path.Combine(target, "sub", "deeper", "b.txt")));
-            }
-            finally
-            {
-                Directory.Delete(source, true);
-                Directory.Delete(target, true);
-            }
+                    Assert.Equal("new", File.ReadAllText(Path.Combine(target, "a.txt")));
+                    Assert.Equal("b", File.ReadAllText(Path.Combine(target, "sub", "deeper", "b.txt")));
+                }
+                finally
+                {
+                    Directory.Delete(source, true);
+                    Directory.Delete(target, true);
+                }
+            });
         }
     }
 }

@@ -11,91 +11,109 @@ namespace NorroMex.Tests
         [Fact]
         public void MainOpensTheWindowInEnglishForALanguageOutsideTheList()
         {
-            Env.Reset();
-            Env.RunMain("nl-NL", form => form.Invoke(new Action(() =>
+            Env.Ui(() =>
             {
-                Assert.Equal("Programming Environment", Env.Get<Label>(form, "lbTitle").Text);
-                Assert.Equal("ver. " + typeof(MainForm).Assembly.GetName().Version, Env.Get<Label>(form, "lbVersion").Text);
-                Assert.Equal(0, Env.Get<int>(form, "currentSelection"));
-            })));
+                Env.Reset();
+                Env.RunMain("nl-NL", form =>
+                {
+                    Assert.Equal("Programming Environment", Env.Get<Label>(form, "lbTitle").Text);
+                    Assert.Equal("ver. " + typeof(MainForm).Assembly.GetName().Version, Env.Get<Label>(form, "lbVersion").Text);
+                    Assert.Equal(0, Env.Get<int>(form, "currentSelection"));
+                });
+            });
         }
 
         [Fact]
         public void TheSavedLanguageIsAppliedAtStart()
         {
-            Env.Reset("en", "[Global]\r\nlang=ja\r\n");
-            Env.RunMain("en", form => form.Invoke(new Action(() =>
+            Env.Ui(() =>
             {
-                Assert.Equal("プログラミング環境", Env.Get<Label>(form, "lbTitle").Text);
-                Assert.Equal("Studuinoプログラミング環境", form.Text);
-            })));
+                Env.Reset("en", "[Global]\r\nlang=ja\r\n");
+                Env.RunMain("en", form =>
+                {
+                    Assert.Equal("プログラミング環境", Env.Get<Label>(form, "lbTitle").Text);
+                    Assert.Equal("Studuinoプログラミング環境", form.Text);
+                });
+            });
         }
 
         [Fact]
         public void ASecondStartShowsAlreadyRunningAndNoSecondWindow()
         {
-            Env.Reset();
-            Env.RunMain("en", form =>
+            Env.Ui(() =>
             {
-                var texts = Env.AnswerMessageBoxes(DialogResult.OK, () => Env.Call(typeof(Program), "Main", new object[] { new string[0] }));
+                Env.Reset();
+                Env.RunMain("en", form =>
+                {
+                    var texts = Env.AnswerMessageBoxes(DialogResult.OK, () => Env.Call(typeof(Program), "Main", new object[] { new string[0] }));
 
-                Assert.Equal(new[] { Properties.Resources.str_already_running }, texts);
-                Assert.Single(Application.OpenForms.OfType<MainForm>());
+                    Assert.Equal(new[] { Properties.Resources.str_already_running }, texts);
+                    Assert.Single(Application.OpenForms.OfType<MainForm>());
+                });
             });
         }
 
         [Fact]
         public void NotDeployedShowsTheAssemblyVersionAndNoUpdateButton()
         {
-            Env.Reset();
-            using (MainForm form = Env.NewMainForm())
+            Env.Ui(() =>
             {
-                Assert.Equal("ver. " + typeof(MainForm).Assembly.GetName().Version, Env.Get<Label>(form, "lbVersion").Text);
-                Assert.False(Env.Get<Button>(form, "btUpdate").Visible);
-            }
+                Env.Reset();
+                using (MainForm form = Env.NewMainForm())
+                {
+                    Assert.Equal("ver. " + typeof(MainForm).Assembly.GetName().Version, Env.Get<Label>(form, "lbVersion").Text);
+                    Assert.False(Env.Get<Button>(form, "btUpdate").Visible);
+                }
+            });
         }
 
         [Fact]
         public void DeployedWithANewerVersionOffersTheUpdate()
         {
-            Env.Reset();
-            string provider = Path.GetTempFileName();
-            File.WriteAllText(provider, Env.Manifest("1.3.0.0", provider));
-            string manifest = Env.Deploy("1.2.0.0", provider);
-            try
+            Env.Ui(() =>
             {
-                using (MainForm form = Env.NewMainForm())
+                Env.Reset();
+                string provider = Path.GetTempFileName();
+                File.WriteAllText(provider, Env.Manifest("1.3.0.0", provider));
+                string manifest = Env.Deploy("1.2.0.0", provider);
+                try
                 {
-                    Button update = Env.Get<Button>(form, "btUpdate");
-                    Assert.Equal("ver. 1.2.0.0", Env.Get<Label>(form, "lbVersion").Text);
-                    Assert.True(update.Visible);
-                    Assert.Equal(Properties.Resources.str_button_update, update.Text);
+                    using (MainForm form = Env.NewMainForm())
+                    {
+                        Button update = Env.Get<Button>(form, "btUpdate");
+                        Assert.Equal("ver. 1.2.0.0", Env.Get<Label>(form, "lbVersion").Text);
+                        Assert.True(update.Visible);
+                        Assert.Equal(Properties.Resources.str_button_update, update.Text);
+                    }
                 }
-            }
-            finally
-            {
-                File.Delete(manifest);
-                File.Delete(provider);
-            }
+                finally
+                {
+                    File.Delete(manifest);
+                    File.Delete(provider);
+                }
+            });
         }
 
         [Fact]
         public void DeployedWithAnUnreadableProviderHidesTheUpdateButton()
         {
-            Env.Reset();
-            string manifest = Env.Deploy("1.2.0.0", Path.Combine(Env.Dir, "missing", "Program.application"));
-            try
+            Env.Ui(() =>
             {
-                using (MainForm form = Env.NewMainForm())
+                Env.Reset();
+                string manifest = Env.Deploy("1.2.0.0", Path.Combine(Env.Dir, "missing", "Program.application"));
+                try
                 {
-                    Assert.Equal("ver. 1.2.0.0", Env.Get<Label>(form, "lbVersion").Text);
-                    Assert.False(Env.Get<Button>(form, "btUpdate").Visible);
+                    using (MainForm form = Env.NewMainForm())
+                    {
+                        Assert.Equal("ver. 1.2.0.0", Env.Get<Label>(form, "lbVersion").Text);
+                        Assert.False(Env.Get<Button>(form, "btUpdate").Visible);
+                    }
                 }
-            }
-            finally
-            {
-                File.Delete(manifest);
-            }
+                finally
+                {
+                    File.Delete(manifest);
+                }
+            });
         }
     }
 }
