@@ -11,11 +11,13 @@ namespace System.Deployment.Application
     public class ApplicationDeployment
     {
         private readonly Uri manifest;
+        private readonly XmlDocument document;
 
         private ApplicationDeployment(Uri manifest)
         {
             this.manifest = manifest;
-            this.CurrentVersion = ReadVersion(LoadManifest(manifest));
+            this.document = LoadManifest(manifest);
+            this.CurrentVersion = ReadVersion(this.document);
         }
 
         public event DeploymentProgressChangedEventHandler UpdateProgressChanged;
@@ -60,13 +62,12 @@ namespace System.Deployment.Application
         /// </summary>
         public bool CheckForUpdate()
         {
-            XmlDocument local = LoadManifest(this.manifest);
             Uri provider;
             XmlDocument offered;
 
             try
             {
-                XmlElement element = (XmlElement)local.SelectSingleNode("//*[local-name()='deploymentProvider']");
+                XmlElement element = (XmlElement)this.document.SelectSingleNode("//*[local-name()='deploymentProvider']");
                 provider = new Uri(this.manifest, element.GetAttribute("codebase"));
                 offered = LoadManifest(provider);
             }
