@@ -15,27 +15,17 @@ namespace NorroMex.Tests
             return line.Substring(key.Length + 1);
         }
 
-        /// <summary>Whether the process has ended within a second: gone, or a zombie that waits to be reaped.</summary>
+        /// <summary>Whether the process is gone, or a zombie that waits to be reaped.</summary>
         private static bool Ended(int pid)
         {
-            for (int i = 0; i < 20; i++)
+            try
             {
-                try
-                {
-                    if (File.ReadAllText("/proc/" + pid + "/stat").Split(')')[1].Trim()[0] == 'Z')
-                    {
-                        return true;
-                    }
-                }
-                catch (IOException)
-                {
-                    return true;
-                }
-
-                System.Threading.Thread.Sleep(50);
+                return File.ReadAllText("/proc/" + pid + "/stat").Split(')')[1].Trim()[0] == 'Z';
             }
-
-            return false;
+            catch (IOException)
+            {
+                return true;
+            }
         }
 
         [Fact]
@@ -128,7 +118,7 @@ namespace NorroMex.Tests
                     Assert.Equal(calibration, BlockIni("calibInfoStore"));
                     Assert.Equal(new[] { language }, Env.Launched("block/BoardManager.exe", "block"));
                     int boardManager = int.Parse(Env.Launches("block/BoardManager.exe")[0][2]);
-                    Assert.True(Ended(boardManager));
+                    Assert.True(Env.WaitFor(() => Ended(boardManager), 1));
                     Assert.Contains("calibInfoStore=" + calibration, File.ReadAllLines(Env.StartupIni));
                 }
             });

@@ -61,13 +61,11 @@ namespace NorroMex.Tests
         }
 
         /// <summary>Places a local copy under Documents/studuino/data/.</summary>
-        public static string PlaceDocument(string relative, byte[] content)
+        public static void PlaceDocument(string relative, byte[] content)
         {
             string path = Path.Combine(Documents, relative);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, content);
-
-            return path;
         }
 
         /// <summary>Follows a link of a help page, as the web view's Navigating event would.</summary>
@@ -79,13 +77,27 @@ namespace NorroMex.Tests
             return e;
         }
 
+        /// <summary>Waits up to the given seconds for the condition; returns whether it came true.</summary>
+        public static bool WaitFor(Func<bool> condition, double seconds = 5)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+
+                Thread.Sleep(50);
+            }
+
+            return true;
+        }
+
         /// <summary>The lines the browser stand-in logged, waiting a while for the first.</summary>
         public static string[] Browsed()
         {
-            for (int i = 0; i < 100 && !File.Exists(BrowserLog); i++)
-            {
-                Thread.Sleep(50);
-            }
+            WaitFor(() => File.Exists(BrowserLog));
 
             return File.Exists(BrowserLog) ? File.ReadAllLines(BrowserLog) : new string[0];
         }
@@ -101,11 +113,7 @@ namespace NorroMex.Tests
         /// <summary>The one start logged at the given path, waiting a while for it, checked for its path and folder; returns its arguments.</summary>
         public static string[] Launched(string exe, string folder)
         {
-            for (int i = 0; i < 100 && Launches(exe).Count == 0; i++)
-            {
-                Thread.Sleep(50);
-            }
-
+            WaitFor(() => Launches(exe).Count > 0);
             string[] start = Assert.Single(Launches(exe));
             Assert.Equal(Path.Combine(Dir, exe), start[0].Replace('\\', '/'));
             Assert.Equal(Path.Combine(Dir, folder).TrimEnd('/'), start[1]);
