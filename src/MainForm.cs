@@ -51,7 +51,9 @@ namespace NorroMex
 
         /// <summary>
         /// Each table maps a key such as "*pdf/ja/a.pdf" to a lowercase hex SHA-1. updateChecksum
-        /// fills it from lines of the form "hash key".
+        /// fills it from lines of the form "hash key". The filling and checkFileExistence hold the
+        /// lock on sha1Robotist, so the checksum thread and the UI thread neither read a table
+        /// while it fills nor rewrite data_list.xml at once.
         /// </summary>
         private static Dictionary<string, string> sha1Robotist = new Dictionary<string, string>();
         private static Dictionary<string, string> sha1Studuino = new Dictionary<string, string>();
@@ -243,15 +245,15 @@ namespace NorroMex
                                         break;
                                 }
 
+                                // As in btLang_Click, the resources are applied even in
+                                // hiragana mode, and the hiragana titles, which no resource
+                                // holds, after them.
+                                this.changeLanguage(this, null, Thread.CurrentThread.CurrentUICulture);
+
                                 if (this.hiraganaMode)
                                 {
-                                   // No resource holds the hiragana title, so it is set directly
-                                   // instead of reapplying resources.
                                    this.Text = "Studuinoプログラミングかんきょう";
-                                }
-                                else
-                                {
-                                   this.changeLanguage(this, null, Thread.CurrentThread.CurrentUICulture);
+                                   this.lbTitle.Text = "プログラミングかんきょう";
                                 }
 
                                 this.resetImage();
@@ -1380,6 +1382,7 @@ namespace NorroMex
             if (key != null)
             {
                 string temp = (string)key.GetValue(String.Empty);
+                key.Close();
                 if (temp == null)
                 {
                     return browser;
@@ -1571,49 +1574,52 @@ namespace NorroMex
         {
             // Writes each item's state into data_list.xml as the text of its pdf and movie nodes:
             // 0 for missing, 1 for current, 2 for outdated.
-            try
+            lock (MainForm.sha1Robotist)
             {
-                Uri xmlUri = new Uri(htmlRoot, XML_DATA_LIST);
-
-                XmlDocument xml = new XmlDocument();
-                // With no resolver, external DTDs and entities are not fetched while loading.
-                xml.XmlResolver = null;
-                xml.Load(xmlUri.LocalPath);
-                foreach (XmlNode tmp in xml.SelectNodes("top/item"))
+                try
                 {
-                    string id = (tmp as XmlElement).GetAttribute("id");
-                    string type = (tmp as XmlElement).GetAttribute("type");
-                    string feature = (tmp as XmlElement).GetAttribute("feature");
-                    string name = tmp.SelectSingleNode("name").InnerText;
-                    foreach (XmlNode pdfNode in tmp.SelectNodes("pdf"))
+                    Uri xmlUri = new Uri(htmlRoot, XML_DATA_LIST);
+
+                    XmlDocument xml = new XmlDocument();
+                    // With no resolver, external DTDs and entities are not fetched while loading.
+                    xml.XmlResolver = null;
+                    xml.Load(xmlUri.LocalPath);
+                    foreach (XmlNode tmp in xml.SelectNodes("top/item"))
                     {
-                        string lang = (pdfNode as XmlElement).GetAttribute("lang");
-                        int state = this.checkPDF(name, type, lang);
-                        pdfNode.InnerText = state.ToString();
+                        string id = (tmp as XmlElement).GetAttribute("id");
+                        string type = (tmp as XmlElement).GetAttribute("type");
+                        string feature = (tmp as XmlElement).GetAttribute("feature");
+                        string name = tmp.SelectSingleNode("name").InnerText;
+                        foreach (XmlNode pdfNode in tmp.SelectNodes("pdf"))
+                        {
+                            string lang = (pdfNode as XmlElement).GetAttribute("lang");
+                            int state = this.checkPDF(name, type, lang);
+                            pdfNode.InnerText = state.ToString();
+                        }
+
+                        if (tmp.SelectSingleNode("movie") != null)
+                        {
+                            if (feature == "new_movie")
+                            {
+                                string title = tmp.SelectSingleNode("movie_title").InnerText;
+                                XmlNode movieNode = tmp.SelectSingleNode("movie");
+                                int state = this.checkNewMovie(title);
+                                movieNode.InnerText = state.ToString();
+                            }
+                            else
+                            {
+                                XmlNode movieNode = tmp.SelectSingleNode("movie");
+                                int state = this.checkMovie(name);
+                                movieNode.InnerText = state.ToString();
+                            }
+                        }
                     }
 
-                    if (tmp.SelectSingleNode("movie") != null)
-                    {
-                        if (feature == "new_movie")
-                        {
-                            string title = tmp.SelectSingleNode("movie_title").InnerText;
-                            XmlNode movieNode = tmp.SelectSingleNode("movie");
-                            int state = this.checkNewMovie(title);
-                            movieNode.InnerText = state.ToString();
-                        }
-                        else
-                        {
-                            XmlNode movieNode = tmp.SelectSingleNode("movie");
-                            int state = this.checkMovie(name);
-                            movieNode.InnerText = state.ToString();
-                        }
-                    }
+                    xml.Save(xmlUri.LocalPath);
                 }
-
-                xml.Save(xmlUri.LocalPath);
-            }
-            catch (XmlException)
-            {
+                catch (XmlException)
+                {
+                }
             }
         }
 
@@ -1667,7 +1673,7 @@ namespace NorroMex
         {
             Uri uri = new Uri(userDocPath, @"studuino/data/videos/wmv/" + name + ".wmv");
             string filePath = uri.LocalPath;
-            string sha1Key = @"*wmv/" + name + ".pdf";
+            string sha1Key = @"*wmv/" + name + ".wmv";
 
             if (File.Exists(filePath))
             {
@@ -1694,7 +1700,7 @@ namespace NorroMex
         {
             Uri uri = new Uri(userDocPath, @"studuino/data/videos/sample/" + name + ".mp4");
             string filePath = uri.LocalPath;
-            string sha1Key = @"*wmv/" + name + ".pdf";
+            string sha1Key = @"*sample/" + name + ".mp4";
 
             if (File.Exists(filePath))
             {
@@ -1787,32 +1793,35 @@ namespace NorroMex
             {
                 wc.DownloadFile(sha1PathRobotist, TMP_SHA1_ROBOTIST);
                 wc.DownloadFile(sha1PathStuduino, TMP_SHA1_STUDUINO);
-                try
+                lock (MainForm.sha1Robotist)
                 {
-                    using (StreamReader sr = new StreamReader(TMP_SHA1_ROBOTIST))
+                    try
                     {
-                        while (!sr.EndOfStream)
+                        using (StreamReader sr = new StreamReader(TMP_SHA1_ROBOTIST))
                         {
-                            // A duplicate key, or a line without a space, throws and stops the
-                            // filling at that line. The tables are static and filled with Add, so
-                            // a second run in the same process would stop at the first key already
-                            // present.
-                            string[] buf = sr.ReadLine().Split(' ');
-                            MainForm.sha1Robotist.Add(buf[1], buf[0]);
+                            while (!sr.EndOfStream)
+                            {
+                                // A duplicate key, or a line without a space, throws and stops the
+                                // filling at that line. The tables are static and filled with Add, so
+                                // a second run in the same process would stop at the first key already
+                                // present.
+                                string[] buf = sr.ReadLine().Split(' ');
+                                MainForm.sha1Robotist.Add(buf[1], buf[0]);
+                            }
+                        }
+                        using (StreamReader sr = new StreamReader(TMP_SHA1_STUDUINO))
+                        {
+                            while (!sr.EndOfStream)
+                            {
+                                string[] buf = sr.ReadLine().Split(' ');
+                                MainForm.sha1Studuino.Add(buf[1], buf[0]);
+                            }
                         }
                     }
-                    using (StreamReader sr = new StreamReader(TMP_SHA1_STUDUINO))
+                    catch (Exception e)
                     {
-                        while (!sr.EndOfStream)
-                        {
-                            string[] buf = sr.ReadLine().Split(' ');
-                            MainForm.sha1Studuino.Add(buf[1], buf[0]);
-                        }
+                        Console.WriteLine(e.Message);
                     }
-                }
-                catch (Exception e)
-                {
-                    Console.WriteLine(e.Message);
                 }
             }
             catch (Exception)

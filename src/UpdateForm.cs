@@ -14,7 +14,14 @@ namespace NorroMex
             this.currentDeploy = currentDeploy;
 
             currentDeploy.UpdateProgressChanged += currentDeploy_UpdateProgressChanged;
+            // The deployment outlives this form, so the handler is removed when the form is
+            // disposed, not when a modal showing of it closes.
+            this.Disposed += this.UpdateForm_Disposed;
+        }
 
+        private void UpdateForm_Disposed(object sender, EventArgs e)
+        {
+            this.currentDeploy.UpdateProgressChanged -= this.currentDeploy_UpdateProgressChanged;
         }
 
         public void currentDeploy_UpdateProgressChanged(object sender, DeploymentProgressChangedEventArgs e)

@@ -29,6 +29,8 @@ namespace NorroMex.Tests
                 Env.PlaceDocument("pdf/ja/robot_car.pdf", Env.Site.Files["artecrobo/pdf/ja/robot_car.pdf"]);
                 Env.PlaceDocument("pdf/en/robot_car.pdf", new byte[] { 1 });
                 Env.PlaceDocument("pdf/ja/block_manual.pdf", new byte[] { 2 });
+                Env.PlaceDocument("videos/wmv/robot_arm.wmv", new byte[] { 3 });
+                Env.PlaceDocument("videos/sample/buggy_run.mp4", new byte[] { 4 });
                 using (Env.NewMainForm())
                 {
                     var states = Env.WaitForStates();
@@ -37,7 +39,8 @@ namespace NorroMex.Tests
                     Assert.Equal("2", states["robot_car/en"]);
                     Assert.Equal("2", states["block_manual/ja"]);
                     Assert.Equal("0", states["robot_arm/ja"]);
-                    Assert.Equal("0", states["buggy/movie"]);
+                    Assert.Equal("2", states["robot_arm/movie"]);
+                    Assert.Equal("2", states["buggy/movie"]);
                 }
             });
         }

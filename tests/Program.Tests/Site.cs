@@ -10,8 +10,9 @@ using System.Threading;
 namespace NorroMex.Tests
 {
     /// <summary>
-    /// The tests' own copy of the maker's server on 127.0.0.1: the PDFs of html/data_list.xml and the two
-    /// sha1sum lists made from them. While Body is reset, each body stops after its first half.
+    /// The tests' own copy of the maker's server on 127.0.0.1: the PDFs and movies of html/data_list.xml
+    /// (the movies under their checksum keys) and the two sha1sum lists made from them. While Body is
+    /// reset, each body stops after its first half.
     /// </summary>
     internal sealed class Site
     {
@@ -27,9 +28,10 @@ namespace NorroMex.Tests
             this.Root = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
             probe.Stop();
 
-            foreach (string pdf in new[] { "artecrobo/pdf/ja/robot_car.pdf", "artecrobo/pdf/en/robot_car.pdf", "artecrobo/pdf/ja/robot_arm.pdf", "studuino/docs/ja/block_manual.pdf" })
+            foreach (string path in new[] { "artecrobo/pdf/ja/robot_car.pdf", "artecrobo/pdf/en/robot_car.pdf", "artecrobo/pdf/ja/robot_arm.pdf",
+                "studuino/docs/ja/block_manual.pdf", "artecrobo/wmv/robot_arm.wmv", "artecrobo/sample/buggy_run.mp4" })
             {
-                this.Files[pdf] = Encoding.ASCII.GetBytes(pdf + new string('.', 2 * 1024 * 1024 - pdf.Length));
+                this.Files[path] = Encoding.ASCII.GetBytes(path + new string('.', 2 * 1024 * 1024 - path.Length));
             }
 
             this.Files["artecrobo/sha1sum"] = this.Sha1Sum("artecrobo/");
