@@ -1,7 +1,3 @@
-using System.Net.Sockets;
-using System.Windows.Forms;
-using System.Deployment.Application;
-
 namespace NorroMex
 {
     /// <summary>
