@@ -338,47 +338,45 @@ namespace NorroMex
         {
             try
             {
+                // Outside ClickOnce only the assembly version is shown, and no update is
+                // offered.
+                if (!ApplicationDeployment.IsNetworkDeployed)
                 {
-                    // Outside ClickOnce only the assembly version is shown, and no update is
-                    // offered.
-                    if (!ApplicationDeployment.IsNetworkDeployed)
-                    {
-                        Version localVersion = Assembly.GetExecutingAssembly().GetName().Version;
-                        this.lbVersion.Text = "ver. " + localVersion;
-                        this.btUpdate.Visible = false;
-                        this.btUpdate.Enabled = false;
+                    Version localVersion = Assembly.GetExecutingAssembly().GetName().Version;
+                    this.lbVersion.Text = "ver. " + localVersion;
+                    this.btUpdate.Visible = false;
+                    this.btUpdate.Enabled = false;
 
-                        return;
-                    }
+                    return;
+                }
 
-                    // Deployments exist, so this is a ClickOnce application. Update accordingly.
-                    this.btUpdate.Visible = true;
-                    this.btUpdate.Enabled = true;
+                // Deployments exist, so this is a ClickOnce application. Update accordingly.
+                this.btUpdate.Visible = true;
+                this.btUpdate.Enabled = true;
 
-                    this.btUpdate.Text = Properties.Resources.str_button_update_check;
+                this.btUpdate.Text = Properties.Resources.str_button_update_check;
+                this.btUpdate.BackColor = System.Drawing.Color.Red;
+                this.btUpdate.ForeColor = System.Drawing.Color.White;
+
+                // Check the current Deployment and display the version.
+                ApplicationDeployment currentDeploy = ApplicationDeployment.CurrentDeployment;
+                this.lbVersion.Text = "ver. " + currentDeploy.CurrentVersion.ToString();
+
+                // CheckForUpdate contacts the deployment server synchronously, so the
+                // constructor waits for it.
+                if (currentDeploy.CheckForUpdate())
+                {
+                    this.btUpdate.Text = Properties.Resources.str_button_update;
                     this.btUpdate.BackColor = System.Drawing.Color.Red;
                     this.btUpdate.ForeColor = System.Drawing.Color.White;
 
-                    // Check the current Deployment and display the version.
-                    ApplicationDeployment currentDeploy = ApplicationDeployment.CurrentDeployment;
-                    this.lbVersion.Text = "ver. " + currentDeploy.CurrentVersion.ToString();
-
-                    // CheckForUpdate contacts the deployment server synchronously, so the
-                    // constructor waits for it.
-                    if (currentDeploy.CheckForUpdate())
-                    {
-                        this.btUpdate.Text = Properties.Resources.str_button_update;
-                        this.btUpdate.BackColor = System.Drawing.Color.Red;
-                        this.btUpdate.ForeColor = System.Drawing.Color.White;
-
-                        this.btUpdate.Visible = true;
-                        this.btUpdate.Enabled = true;
-                    }
-                    else
-                    {
-                        this.btUpdate.Visible = false;
-                        this.btUpdate.Enabled = false;
-                    }
+                    this.btUpdate.Visible = true;
+                    this.btUpdate.Enabled = true;
+                }
+                else
+                {
+                    this.btUpdate.Visible = false;
+                    this.btUpdate.Enabled = false;
                 }
             }
             catch (DeploymentDownloadException)
