@@ -1270,7 +1270,7 @@ namespace NorroMex
                     }
                     catch (System.ComponentModel.Win32Exception x)
                     {
-                        if (x.ErrorCode == (int)-2147467259)
+                        if (x.ErrorCode == -2147467259)
                         {
                             System.Windows.Forms.MessageBox.Show(x.Message);
                         }
