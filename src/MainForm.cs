@@ -2015,8 +2015,8 @@ namespace NorroMex
             // panel's handler. The point is converted into the panel's client coordinates.
             if (!((CustomLinkLabel)sender).existsLink(e.X, e.Y))
             {
-                Point previosPoint = (sender as Control).Parent.PointToClient((sender as Control).PointToScreen(new Point(e.X, e.Y)));
-                MouseEventArgs e2 = new MouseEventArgs(e.Button, e.Clicks, previosPoint.X, previosPoint.Y, e.Delta);
+                Point pointInParent = (sender as Control).Parent.PointToClient((sender as Control).PointToScreen(new Point(e.X, e.Y)));
+                MouseEventArgs e2 = new MouseEventArgs(e.Button, e.Clicks, pointInParent.X, pointInParent.Y, e.Delta);
 
                 if ((sender as Control).Parent == this.pnlBPECharacter)
                 {
