@@ -14,7 +14,7 @@ namespace NorroMex
     /// </summary>
     internal class IniFileHandler
     {
-        // <summary>
+        /// <summary>
         /// 任意のiniファイルの読み出し(Unicode専用)
         /// </summary>
         /// <param name="lpAppName">セクション名</param>
@@ -45,7 +45,7 @@ namespace NorroMex
         public static extern uint GetPrivateProfileStringByByteArray(
             String lpAppName, String lpKeyName, String lpDefault,
             Byte[] lpReturnedString, uint nSize, String lpFileName);
-        // <summary>
+        /// <summary>
         /// 任意のiniファイルの読み出し
         /// </summary>
         /// <param name="lpAppName">セクション名</param>
